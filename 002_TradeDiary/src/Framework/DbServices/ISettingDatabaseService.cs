@@ -1,7 +1,6 @@
 namespace TradeDiary.Framework.DbServices
 {
     using Autofac;
-    using Model;
     using TradeDiary.Database.Extensibility.Extensions;
     using TradeDiary.Database.Extensibility.Services;
     

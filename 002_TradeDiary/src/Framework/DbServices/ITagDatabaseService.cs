@@ -2,7 +2,6 @@ namespace TradeDiary.Framework.DbServices
 {
     using System.Linq;
     using Autofac;
-    using Model;
     using TradeDiary.Database.Extensibility.Services;
     using TradeDiary.Framework.ModelExtension;
     using TradeDiary.ObjectModel;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using TradeDiary.Common;
 using TradeDiary.Database.Extensibility.Enums;
-using static TradeDiary.Common.Utils.EnumerationExtensions;
+using static TradeDiary.Framework.Utils.EnumerationExtensions;
 
 namespace TradeDiary.Database.Extensibility.Skeletons
 {
