@@ -86,9 +86,9 @@ namespace TradeDiary.Framework.ModelExtension
                                                                             }
 
         /// <summary>
-        /// Has no setter and is never assigned here, so it stays at default(DateTime).
+        /// Set by whoever loads the account, like its other stored fields.
         /// </summary>
-        public DateTime                                                     CreatedOn           { get; }
+        public DateTime                                                     CreatedOn           { get; set; }
 
         /// <summary>
         /// Queried on each access, like the other related lists.
@@ -257,12 +257,11 @@ namespace TradeDiary.Framework.ModelExtension
                                                                             }
 
         /// <summary>
-        /// Convert.ToInt32 throws OverflowException for an ID above int.MaxValue, so very large IDs
-        /// cannot be hashed.
+        /// Hashes the whole long ID, so IDs above int.MaxValue hash too.
         /// </summary>
         public override int                                                 GetHashCode()
         {
-            return Convert.ToInt32(ID);
+            return ID.GetHashCode();
         }
 
         /// <summary>

@@ -269,12 +269,11 @@ namespace TradeDiary.Framework.ModelExtension
 
 
         /// <summary>
-        /// Throws OverflowException for IDs beyond int range; InstrumentExtComparer hashes the full
-        /// long instead.
+        /// Hashes the full long, as InstrumentExtComparer does.
         /// </summary>
         public override int                                             GetHashCode()
         {
-            return Convert.ToInt32(ID);
+            return ID.GetHashCode();
         }
 
         /// <summary>

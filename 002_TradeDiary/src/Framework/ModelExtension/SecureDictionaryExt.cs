@@ -26,9 +26,8 @@ namespace TradeDiary.Framework.ModelExtension
         {
             get
             {
-                // A missing key makes LoadByKey's result null here, which throws
-                // NullReferenceException instead of returning null.
-                return _SecureDataDatabaseService.LoadByKey(key, _AccountID).Value;
+                // A missing key makes LoadByKey return null, and so the getter returns null.
+                return _SecureDataDatabaseService.LoadByKey(key, _AccountID)?.Value;
             }
             set
             {

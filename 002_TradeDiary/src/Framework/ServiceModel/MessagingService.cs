@@ -16,9 +16,8 @@ namespace TradeDiary.Framework.ServiceModel
 
         public void                                             DatabaseReloaded()
         {
-            // Raising the event with no subscriber throws NullReferenceException, because the
-            // handler is invoked without a null check.
-            DatabaseReload(this, EventArgs.Empty);
+            // Raised only when someone has subscribed.
+            DatabaseReload?.Invoke(this, EventArgs.Empty);
         }
     }
 }
