@@ -39,8 +39,8 @@ namespace TradeDiary.Database.Extensibility.Extensions
             get
             {
                 // Each read returns a new stream over the stored bytes, which the caller must
-                // dispose.
-                return new MemoryStream(Value);
+                // dispose; null when Value is null, as the string getter does.
+                return this.Value != null ? new MemoryStream(Value) : null;
             }
             // Copies from the stream's current position to its end, so the caller must position it
             // first; the stream passed in is not disposed.
