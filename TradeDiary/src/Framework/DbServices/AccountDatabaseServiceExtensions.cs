@@ -16,11 +16,11 @@ namespace TradeDiary.Framework.DbServices
         {
             if (accountDatabaseService.GetAll().Any())
             {
-                foreach (var i in accountDatabaseService.GetAll())
+                foreach (var account in accountDatabaseService.GetAll())
                 {
-                    if (i.Master == true)
+                    if (account.Master == true)
                     {
-                        return i;
+                        return account;
                     }
                 }
 

@@ -16,9 +16,9 @@ namespace TradeDiary.Framework.ModelExtension
 
         private readonly long _AccountID;
 
-        public          SecureDictionaryExt(long ID, ISecureDataDatabaseService secureDataDatabaseService)
+        public          SecureDictionaryExt(long accountID, ISecureDataDatabaseService secureDataDatabaseService)
         {
-            _AccountID = ID;
+            _AccountID = accountID;
             _SecureDataDatabaseService = secureDataDatabaseService;
         }
 

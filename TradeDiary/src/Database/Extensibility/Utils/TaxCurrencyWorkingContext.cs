@@ -27,29 +27,29 @@ namespace TradeDiary.Database.Extensibility.Utils
             /// </summary>
             public int Compare(object x, object y)
             {
-                var x1 = x as TaxCurrencyRateExt;
-                DateTime d1;
-                if (x1 != null)
+                var xRate = x as TaxCurrencyRateExt;
+                DateTime xDate;
+                if (xRate != null)
                 {
-                    d1 = x1.Date;
+                    xDate = xRate.Date;
                 }
                 else
                 {
-                    d1 = (DateTime)x;
+                    xDate = (DateTime)x;
                 }
 
-                var y1 = y as TaxCurrencyRateExt;
-                DateTime d2;
-                if (y1 != null)
+                var yRate = y as TaxCurrencyRateExt;
+                DateTime yDate;
+                if (yRate != null)
                 {
-                    d2 = y1.Date;
+                    yDate = yRate.Date;
                 }
                 else
                 {
-                    d2 = (DateTime)y;
+                    yDate = (DateTime)y;
                 }
 
-                return d1.CompareTo(d2);
+                return xDate.CompareTo(yDate);
             }
         }
 
