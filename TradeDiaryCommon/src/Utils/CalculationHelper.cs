@@ -48,9 +48,9 @@ namespace TradeDiary.Common.Utils
         }
 
         /// <summary>
-        /// Default timeout of -1 waits without limit; returns false if the timeout elapses first.
+        /// By default waits without limit; returns false if the timeout elapses first.
         /// </summary>
-        public bool WaitOne(int timeout = -1)
+        public bool WaitOne(int timeout = Timeout.Infinite)
         {
             return _CalculationBlock.WaitOne(timeout);
         }
