@@ -296,7 +296,7 @@ namespace TradeDiary.Framework.ModelExtension
         {
             // The reference check comes first so that two nulls count as equal before the null
             // test below.
-            if ((object)x == (object)y)
+            if (x == y)
             {
                 return true;
             }
